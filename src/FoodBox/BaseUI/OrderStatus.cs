@@ -1,0 +1,43 @@
+namespace FoodBox.BaseUI
+{
+    /// <summary>
+    /// 订单状态
+    /// </summary>
+    public class OrderStatus
+    {
+        /// <summary>
+        /// 投递完成
+        /// </summary>
+        public const int Package_DeliverComplete = 1;
+        /// <summary>
+        ///取件完成
+        /// </summary>
+        public const int Package_UserTackComplete = 2;
+        /// <summary>
+        ///撤回完成
+        /// </summary>
+        public const int Package_RevokeComplete = 3;
+
+
+        /// <summary>
+        /// Maps a status code to display text. Any value without a case, 3 included, gives 未知
+        /// (unknown).
+        /// </summary>
+        public static string GetOrderStatusCH(int status)
+        {
+            string str = "未知";
+
+            switch (status)
+            {
+                case Package_DeliverComplete:
+                    str = "已投递";
+                    break;
+                case Package_UserTackComplete:
+                    str = "已取走";
+                    break;
+            }
+
+            return str;
+        }
+    }
+}
