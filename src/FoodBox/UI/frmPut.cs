@@ -3,6 +3,7 @@ using FoodBox.CustomControl;
 using FoodBox.Function;
 using FoodBox.Function.db;
 using FoodBox.Function.db.entity;
+using SMCommond;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

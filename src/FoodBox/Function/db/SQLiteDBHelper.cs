@@ -41,7 +41,7 @@ namespace FoodBox.Function.db
         /// </summary>
         /// <param name="strSql"></param>
         /// <returns></returns>
-        public static int Execute(string strSql)
+        public static int Execute(string strSql, params SQLiteParameter[] parameters)
         {
             int dataSize = -1;
             using (SQLiteConnection conn = new SQLiteConnection(m_strConnect))
@@ -54,6 +54,7 @@ namespace FoodBox.Function.db
                         cmd.CommandText = strSql;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandTimeout = 30;
+                        cmd.Parameters.AddRange(parameters);
                         dataSize = cmd.ExecuteNonQuery();
                     }
                     catch (System.Exception ex)
