@@ -43,7 +43,6 @@ namespace FoodBox.UI
 
         private void OnEventShowForm(object sender, BaseRedirectArgs e)
         {
-            m_eCurFormCase = e.eFormCase;
             if (FormCase.Form_OPEN == e.eFormCase)
             {
                 //开箱：记录订单、格口占用、格口事件
