@@ -60,15 +60,23 @@ namespace FoodBox.Tests
         public void Deposit_HeatedStorageUsesHeatedCompartments()
         {
             frmPut put = StartMain();
+            // A tap on the checked type switches to the other one, with its counts.
+            Tap(put, "chbNormal");
+            Assert.Equal("大柜(剩余1个)", Text(put, "lblBig"));
+            Tap(put, "chbHot");
+            Assert.Equal("大柜(剩余2个)", Text(put, "lblBig"));
+            Assert.Equal("小柜(剩余3个)", Text(put, "lblSmall"));
             Tap(put, "chbHot");
             Assert.Equal("大柜(剩余1个)", Text(put, "lblBig"));
             Assert.Equal("小柜(剩余2个)", Text(put, "lblSmall"));
 
             Type("1", "77");
             Type("2", "13800138000");
+            // The pad edits the small count's default value from its end.
+            Type("4", "<2");
             Tap(put, "btnPut");
 
-            Assert.Equal("7", DBMgr.GetOrderInfo().Single().fs_Box);
+            Assert.Equal("7,8", DBMgr.GetOrderInfo().Single().fs_Box);
         }
 
         [Fact]

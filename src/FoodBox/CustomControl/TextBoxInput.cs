@@ -60,10 +60,11 @@ namespace FoodBox.CustomControl
         /// <param name="val"></param>
         public void SetDefaultValue(string val)
         {
-            // Setting Text puts the caret at the start, so the next key goes in front of this
-            // value unless the caret is moved.
+            // Setting Text puts the caret at the start, so it is moved to the end and the next key
+            // goes after this value.
             m_strInputText = val;
             txtInput.Text = m_strInputText;
+            txtInput.SelectionStart = m_strInputText.Length;
         }
 
         /// <summary>

@@ -274,8 +274,8 @@ namespace FoodBox.UI
         private void chbNormal_Click(object sender, EventArgs e)
         {
             // Clicking an already checked box unchecks it, so the other box is checked again to
-            // keep exactly one storage type selected. The remaining counts are reloaded only on
-            // the branch that selects this type.
+            // keep exactly one storage type selected. Either way the remaining counts of the type
+            // now checked are reloaded.
             if(chbNormal.Checked)
             {
                 chbHot.Checked = false;
@@ -284,6 +284,7 @@ namespace FoodBox.UI
             else
             {
                 chbHot.Checked = true;
+                GetData(1);
             }
         }
 
@@ -297,6 +298,7 @@ namespace FoodBox.UI
             else
             {
                 chbNormal.Checked = true;
+                GetData(0);
             }
         }
 
