@@ -42,11 +42,11 @@ namespace FoodBox
         /// <returns></returns>
         public static string Process1002(string phone, string qjmm)
         {
-            // Gives "1002#DeviceID#LoginPhone#qjmm#"; for qjmm "abc" the tail is "abc#".
+            // Gives "1002#DeviceID#phone#qjmm#"; for qjmm "abc" the tail is "abc#".
             StringBuilder sd = new StringBuilder();
             sd.Append("1002").Append(SPLIT);
             sd.Append(CDataMgr.DeviceID).Append(SPLIT);
-            sd.Append(CDataMgr.LoginPhone).Append(SPLIT);
+            sd.Append(phone).Append(SPLIT);
             sd.Append(qjmm).Append(SPLIT);
 
             return sd.ToString();

@@ -32,7 +32,7 @@ namespace FoodBox.Tests
         public void Process1002_GivesMessageText()
         {
             CDataMgr.LoginPhone = "13800138000";
-            Assert.Equal("1002#1001#13800138000#abc#", CWebApiHandleBase.Process1002("13900139000", "abc"));
+            Assert.Equal("1002#1001#13900139000#abc#", CWebApiHandleBase.Process1002("13900139000", "abc"));
         }
 
         [Fact]
