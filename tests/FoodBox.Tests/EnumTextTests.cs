@@ -8,8 +8,8 @@ namespace FoodBox.Tests
         [Fact]
         public void Texts_OfStatusAndEnumValues()
         {
-            Assert.Equal(new[] { "已投递", "已取走", "未知" },
-                new[] { OrderStatus.GetOrderStatusCH(1), OrderStatus.GetOrderStatusCH(2), OrderStatus.GetOrderStatusCH(3) });
+            Assert.Equal(new[] { "已投递", "已取走", "已撤回", "未知" },
+                new[] { OrderStatus.GetOrderStatusCH(1), OrderStatus.GetOrderStatusCH(2), OrderStatus.GetOrderStatusCH(3), OrderStatus.GetOrderStatusCH(4) });
             Assert.Equal(new[] { "大", "中", "小", "未知" },
                 new[] { SysEnum.GetEnum_StrBoxSize(1), SysEnum.GetEnum_StrBoxSize(2), SysEnum.GetEnum_StrBoxSize(3), SysEnum.GetEnum_StrBoxSize(4) });
             Assert.Equal(new[] { "开", "关", "未知" },

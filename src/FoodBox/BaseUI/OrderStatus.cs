@@ -20,8 +20,7 @@ namespace FoodBox.BaseUI
 
 
         /// <summary>
-        /// Maps a status code to display text. Any value without a case, 3 included, gives 未知
-        /// (unknown).
+        /// Maps a status code to display text. Any value without a case gives 未知 (unknown).
         /// </summary>
         public static string GetOrderStatusCH(int status)
         {
@@ -34,6 +33,9 @@ namespace FoodBox.BaseUI
                     break;
                 case Package_UserTackComplete:
                     str = "已取走";
+                    break;
+                case Package_RevokeComplete:
+                    str = "已撤回";
                     break;
             }
 
