@@ -156,7 +156,7 @@ namespace FoodBox.CustomControl
             this.btnNum2.Location = new System.Drawing.Point(132, 0);
             this.btnNum2.Name = "btnNum2";
             this.btnNum2.Size = new System.Drawing.Size(130, 80);
-            this.btnNum2.TabIndex = 2;
+            this.btnNum2.TabIndex = 1;
             this.btnNum2.Text = "2";
             this.btnNum2.UseVisualStyleBackColor = false;
             this.btnNum2.Click += new System.EventHandler(this.btnNum2_Click);
