@@ -279,7 +279,7 @@ namespace FoodBox.Function.db
                 + SqlText(CDataMgr.OrderID) + "','"
                 + CDataMgr.DeviceID + "','"
                 + SqlText(box) + "','"
-                + 1 + "','"
+                + BaseUI.OrderStatus.Package_DeliverComplete + "','"
                 + now.Key + "','"
                 + now.Value + "','"
                 + SqlText(CDataMgr.LoginPhone) + "','"
@@ -295,7 +295,7 @@ namespace FoodBox.Function.db
         public static void SuccessOrderGet(string box)
         {
             CTimestamp now = Commond.GetNowTime();
-            string strUpd = "update tb_Order set fi_Status=" + 2 + ",fi_PickUpTime=" + now.Key + ",fs_PickUpTime='" + now.Value + "' where fi_SerialID='" + CDataMgr.CurrentGetOrder.fi_SerialID + "'";
+            string strUpd = "update tb_Order set fi_Status=" + BaseUI.OrderStatus.Package_UserTackComplete + ",fi_PickUpTime=" + now.Key + ",fs_PickUpTime='" + now.Value + "' where fi_SerialID='" + CDataMgr.CurrentGetOrder.fi_SerialID + "'";
             SyncServerSql(strUpd);
             UpdateBoxStaus(box, (int)BaseUI.BoxStatus.Box_Ideal);
         }
