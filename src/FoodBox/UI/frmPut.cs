@@ -43,7 +43,7 @@ namespace FoodBox.UI
             ClearData();
             chbNormal.Checked = true;
             chbHot.Checked = false;
-            GetData(0);
+            GetData((int)BoxHot.Normal);
         }
 
 
@@ -239,9 +239,9 @@ namespace FoodBox.UI
             // The open list is shared with the opening step, so it is emptied first; without this,
             // compartments from an earlier deposit would be opened again.
             CDataMgr.lstOpen.Clear();
-            int iHot = chbHot.Checked ? 1 : 0;
-            List<tb_box> lstBigbox = DBMgr.GetBoxFree(1, iBig, iHot);
-            List<tb_box> lstSmallbox = DBMgr.GetBoxFree(3, iSmall, iHot);
+            int iHot = chbHot.Checked ? (int)BoxHot.Hot : (int)BoxHot.Normal;
+            List<tb_box> lstBigbox = DBMgr.GetBoxFree((int)BoxSize.Box_Big, iBig, iHot);
+            List<tb_box> lstSmallbox = DBMgr.GetBoxFree((int)BoxSize.Box_Small, iSmall, iHot);
             // The step stops only when both lookups return null; if just one returns null, the
             // other list alone is carried on to the opening step.
             if (lstBigbox == null && lstSmallbox == null)
@@ -279,12 +279,12 @@ namespace FoodBox.UI
             if(chbNormal.Checked)
             {
                 chbHot.Checked = false;
-                GetData(0);
+                GetData((int)BoxHot.Normal);
             }
             else
             {
                 chbHot.Checked = true;
-                GetData(1);
+                GetData((int)BoxHot.Hot);
             }
         }
 
@@ -293,12 +293,12 @@ namespace FoodBox.UI
             if (chbHot.Checked)
             {
                 chbNormal.Checked = false;
-                GetData(1);
+                GetData((int)BoxHot.Hot);
             }
             else
             {
                 chbNormal.Checked = true;
-                GetData(0);
+                GetData((int)BoxHot.Normal);
             }
         }
 
