@@ -141,7 +141,7 @@ namespace FoodBox.CustomControl
             m_strInputText = txtInput.Text;
             m_nCurSection = txtInput.SelectionStart;
 
-            if ("SPACE".Equals(strChar))//删除字符串
+            if (KeyValue.PIN_PRESSED_SPACE.Equals(strChar))//删除字符串
             {
                 // Delete removes the character before the caret. For "1234" with the caret at 2,
                 // the result is "134" with the caret at 1. With the caret at 0 nothing is removed.
