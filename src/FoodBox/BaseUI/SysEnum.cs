@@ -29,13 +29,13 @@ namespace FoodBox.BaseUI
             string res = "未知";
             switch (val)
             {
-                case 1:
+                case (int)BoxSize.Box_Big:
                     res = "大";
                     break;
-                case 2:
+                case (int)BoxSize.Box_Normal:
                     res = "中";
                     break;
-                case 3:
+                case (int)BoxSize.Box_Small:
                     res = "小";
                     break;
             }
@@ -77,16 +77,16 @@ namespace FoodBox.BaseUI
             string res = "未知";
             switch (val)
             {
-                case 1:
+                case (int)BoxStatus.Box_Ideal:
                     res = "空闲";
                     break;
-                case 2:
+                case (int)BoxStatus.Box_Busy:
                     res = "使用";
                     break;
-                case 3:
+                case (int)BoxStatus.Box_Fault:
                     res = "故障";
                     break;
-                case 4:
+                case (int)BoxStatus.Box_Tool:
                     res = "工具";
                     break;
             }
@@ -106,10 +106,10 @@ namespace FoodBox.BaseUI
             string res = "未知";
             switch (val)
             {
-                case 0:
+                case (int)BoxHot.Normal:
                     res = "常温";
                     break;
-                case 1:
+                case (int)BoxHot.Hot:
                     res = "保温";
                     break;
             }
