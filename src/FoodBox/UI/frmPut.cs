@@ -204,14 +204,11 @@ namespace FoodBox.UI
                 return;
             }
 
-            string strBig = txtNum1.GetText();
-            string strSmall = txtNum2.GetText();
-
             // The counts come back as text from the input boxes, so they are converted here; the
             // checks below rely on the result being compared with the remaining counts from the
             // last GetData call.
-            int iBig = Commond.string2int(strBig);
-            int iSmall = Commond.string2int(strSmall);
+            int iBig = Commond.string2int(txtNum1.GetText());
+            int iSmall = Commond.string2int(txtNum2.GetText());
 
             if(iBig == 0 && iSmall == 0)
             {
@@ -253,8 +250,7 @@ namespace FoodBox.UI
             {
                 for (int i = 0; i < lstBigbox.Count; i++)
                 {
-                    tb_box box = lstBigbox[i];
-                    CDataMgr.lstOpen.Add(box);
+                    CDataMgr.lstOpen.Add(lstBigbox[i]);
                 }
             }
 
@@ -262,8 +258,7 @@ namespace FoodBox.UI
             {
                 for (int i = 0; i < lstSmallbox.Count; i++)
                 {
-                    tb_box box = lstSmallbox[i];
-                    CDataMgr.lstOpen.Add(box);
+                    CDataMgr.lstOpen.Add(lstSmallbox[i]);
                 }
             }
             // The opening step is shown only once every free compartment returned has been added
