@@ -257,7 +257,7 @@ namespace FoodBox.Function.db
             return Convert.ToString(value).Replace("'", "''");
         }
 
-        private static void UpdateBoxStaus(string box, int boxstatus)
+        private static void UpdateBoxStatus(string box, int boxstatus)
         {
             string strSql = "update tb_Box set fi_BoxStatus=" + boxstatus + " where fi_DeviceID=" + CDataMgr.DeviceID + " and fi_BoxID in (" + box + ")";
             SyncServerSql(strSql);
@@ -286,7 +286,7 @@ namespace FoodBox.Function.db
                 + SqlText(CDataMgr.Phone) + "','"
                 + SqlText(qjmm) + "')";
             SyncServerSql(strAdd);
-            UpdateBoxStaus(box, (int)BaseUI.BoxStatus.Box_Busy);
+            UpdateBoxStatus(box, (int)BaseUI.BoxStatus.Box_Busy);
 
         }
         /// <summary>
@@ -297,7 +297,7 @@ namespace FoodBox.Function.db
             CTimestamp now = Commond.GetNowTime();
             string strUpd = "update tb_Order set fi_Status=" + BaseUI.OrderStatus.Package_UserTackComplete + ",fi_PickUpTime=" + now.Key + ",fs_PickUpTime='" + now.Value + "' where fi_SerialID='" + CDataMgr.CurrentGetOrder.fi_SerialID + "'";
             SyncServerSql(strUpd);
-            UpdateBoxStaus(box, (int)BaseUI.BoxStatus.Box_Ideal);
+            UpdateBoxStatus(box, (int)BaseUI.BoxStatus.Box_Ideal);
         }
         /// <summary>
         /// 查询等待取货的订单
