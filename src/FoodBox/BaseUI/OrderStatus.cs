@@ -12,7 +12,7 @@ namespace FoodBox.BaseUI
         /// <summary>
         ///取件完成
         /// </summary>
-        public const int Package_UserTackComplete = 2;
+        public const int Package_UserTakeComplete = 2;
         /// <summary>
         ///撤回完成
         /// </summary>
@@ -31,7 +31,7 @@ namespace FoodBox.BaseUI
                 case Package_DeliverComplete:
                     str = "已投递";
                     break;
-                case Package_UserTackComplete:
+                case Package_UserTakeComplete:
                     str = "已取走";
                     break;
                 case Package_RevokeComplete:

@@ -295,7 +295,7 @@ namespace FoodBox.Function.db
         public static void SuccessOrderGet(string box)
         {
             CTimestamp now = Commond.GetNowTime();
-            string strUpd = "update tb_Order set fi_Status=" + BaseUI.OrderStatus.Package_UserTackComplete + ",fi_PickUpTime=" + now.Key + ",fs_PickUpTime='" + now.Value + "' where fi_SerialID='" + CDataMgr.CurrentGetOrder.fi_SerialID + "'";
+            string strUpd = "update tb_Order set fi_Status=" + BaseUI.OrderStatus.Package_UserTakeComplete + ",fi_PickUpTime=" + now.Key + ",fs_PickUpTime='" + now.Value + "' where fi_SerialID='" + CDataMgr.CurrentGetOrder.fi_SerialID + "'";
             SyncServerSql(strUpd);
             UpdateBoxStatus(box, (int)BaseUI.BoxStatus.Box_Ideal);
         }
